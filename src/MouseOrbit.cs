@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class MouseOrbit : MonoBehaviour {
+	public Transform target;
+	public float distance, xSpeed, ySpeed, resetTime, speedStop;
+	float x, y, startX, startY, endX, endY, prevXDelta, prevYDelta, resetTimer;
+	bool resetting;
+	Vector2 prevPos;
+	Quaternion rotation;
 
 	public MouseOrbit () {
 		distance = 10.0f;
