@@ -1,6 +1,6 @@
 using UnityEngine;
 
-var orbit = new MouseOrbit { target = new Transform () };
+var orbit = new MouseOrbit { target = new () };
 orbit.Start ();
 while (System.Console.ReadLine () is string line) {
 	var f = line.Split (' ');

@@ -18,7 +18,7 @@ public partial class MouseOrbit : MonoBehaviour {
 	}
 
 	public virtual void Start (){ //just use init
-		initOrient (true);
+		initOrient (target);
 	}
 
 	public virtual void initOrient (bool reor) { 

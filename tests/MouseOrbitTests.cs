@@ -53,6 +53,7 @@ public class MouseOrbitTests {
 	[Fact]
 	public void NoTargetMovesNothing () {
 		orbit = new ();
+		orbit.Start ();
 		Drag ();
 		Assert.Equal (default, orbit.transform.position);
 	}
