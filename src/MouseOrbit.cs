@@ -22,7 +22,7 @@ public partial class MouseOrbit : MonoBehaviour {
 	}
 
 	public virtual void initOrient (bool reor) { 
-		var angles = this.transform.eulerAngles;
+		var angles = transform.eulerAngles;
 		x = angles.y ;
 		startX = x ;
 		y = angles.x ;
@@ -74,9 +74,9 @@ public partial class MouseOrbit : MonoBehaviour {
 
 	public virtual void Reorient () {
 		rotation = Quaternion.Euler(y, x, 0);
-		this.transform.rotation = rotation;
+		transform.rotation = rotation;
 		// Places the camera distance units behind the target along the view direction, keeping it
 		// facing the target.
-		this.transform.position = rotation * new Vector3(0.0f, 0.0f, -distance) + target.position;
+		transform.position = rotation * new Vector3(0.0f, 0.0f, -distance) + target.position;
 	}
 }
