@@ -21,13 +21,13 @@ public partial class MouseOrbit : MonoBehaviour {
 		initOrient (target);
 	}
 
-	public virtual void initOrient (bool reor) { 
+	public virtual void initOrient (bool reorient) { 
 		var angles = transform.eulerAngles;
 		x = angles.y ;
 		startX = x ;
 		y = angles.x ;
 		startY = y ;
-		if (reor)
+		if (reorient)
 			Reorient ();
 	}
 
