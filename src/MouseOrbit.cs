@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class MouseOrbit : MonoBehaviour {
+public class MouseOrbit : MonoBehaviour {
 	public Transform target;
 	public float distance, xSpeed, ySpeed, resetTime, speedStop;
 	float x, y, startX, startY, endX, endY, prevXDelta, prevYDelta, resetTimer;
